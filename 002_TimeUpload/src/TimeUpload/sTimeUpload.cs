@@ -93,7 +93,7 @@ namespace TimeUpload
                 if (string.IsNullOrEmpty(Config.Cliente) || string.IsNullOrEmpty(Config.Diretorio) || string.IsNullOrEmpty(Config.Hora))
                 {
                     frmConfig f = new frmConfig();
-                    f.Show();
+                    f.ShowDialog();
                 }
                 else if (!Directory.Exists(Config.Diretorio))
                 {
@@ -103,6 +103,10 @@ namespace TimeUpload
 
                 if (!Config.CopiaImediata)
                 {
+                    // inicia runs again from OnStart and OnContinue: the earlier timer is stopped
+                    // so that pause stops every copy.
+                    if (time != null)
+                        time.Enabled = false;
                     time = new System.Timers.Timer();
                     time.Enabled = true;
                     // At 25 s, shorter than a minute, every "HH:mm" value is seen by at least two
@@ -117,6 +121,7 @@ namespace TimeUpload
                     // "*.7z".
                     this.fswMonitor.Path = Config.Diretorio;
                     this.fswMonitor.Filter = "*." + Config.Extencao;
+                    this.fswMonitor.EnableRaisingEvents = true;
                 }
 
             }
@@ -369,8 +374,8 @@ namespace TimeUpload
 
         /// <summary>
         /// Waits 4 s, then polls every 4 s while a .txt with the same base name exists. For
-        /// example, D:\bk\a.7z is checked against D:\bk\a.txt. Dropping the last 3 characters fits
-        /// a two-letter extension only. This runs on the watcher's event thread and blocks it.
+        /// example, D:\bk\a.7z is checked against D:\bk\a.txt. This runs on the watcher's event
+        /// thread and blocks it.
         /// </summary>
         private void fswMonitor_Created(object sender, FileSystemEventArgs e)
         {
@@ -379,7 +384,7 @@ namespace TimeUpload
             System.Threading.Thread.Sleep(4000);
             while (fimBackup)
             {
-                if ((File.Exists(e.FullPath.Substring(0, e.FullPath.Length - 3) + ".txt")))
+                if ((File.Exists(Path.ChangeExtension(e.FullPath, ".txt"))))
                 {
                     System.Threading.Thread.Sleep(4000);
                 }
@@ -412,10 +417,10 @@ namespace TimeUpload
         {
             this.fswMonitor = new System.IO.FileSystemWatcher();
             ((System.ComponentModel.ISupportInitialize)(this.fswMonitor)).BeginInit();
-            this.fswMonitor.EnableRaisingEvents = true;
             this.fswMonitor.Filter = "7z";
             this.fswMonitor.Changed += new System.IO.FileSystemEventHandler(this.fswMonitor_Changed);
             this.fswMonitor.Created += new System.IO.FileSystemEventHandler(this.fswMonitor_Created);
+            this.CanPauseAndContinue = true;
             this.ServiceName = "Service1";
             ((System.ComponentModel.ISupportInitialize)(this.fswMonitor)).EndInit();
         }
