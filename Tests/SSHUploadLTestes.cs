@@ -41,9 +41,35 @@ namespace Tests
             Assert.False(SSHUploadL.CheckArquivo(cliente, "copia.7z", md5Real));
             Assert.True(Directory.Exists(Ambiente.Nas(cliente)));
 
-            Assert.True(SSHUploadL.Upload(local, cliente, false));
+            // Held open by another reader: the upload only reads it.
+            using (new FileStream(local, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.True(SSHUploadL.Upload(local, cliente, false));
             Assert.True(SSHUploadL.CheckArquivo(cliente, "copia.7z", md5Real));
             Assert.False(SSHUploadL.CheckArquivo(cliente, "copia.7z", outroMd5));
+        }
+
+        [Fact]
+        public void ProxyConfigurado_UploadPassaPeloProxy()
+        {
+            string cliente = Ambiente.NovoCliente();
+            Ambiente.EscreveIni("00:00", cliente, Ambiente.NovoDiretorio(), "False", "True");
+            Config.Load();
+            SSHUploadL.CheckArquivo(cliente, "proxy.7z", "");
+            string local = Path.Combine(Ambiente.NovoDiretorio(), "proxy.7z");
+            File.WriteAllBytes(local, Ambiente.Dados(100));
+
+            // A proxy port where nothing listens: through it the upload fails; directly it would reach the NAS.
+            SSHUploadL.proxyHost = "127.0.0.1";
+            SSHUploadL.proxyPort = 9;
+            try
+            {
+                Assert.False(SSHUploadL.Upload(local, cliente, false));
+            }
+            finally
+            {
+                SSHUploadL.proxyHost = null;
+            }
+            Assert.False(File.Exists(Ambiente.Nas(cliente) + "/proxy.7z"));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Renci.SshNet;
 using System.IO;
+using System.Configuration;
 using TimeUpload;
 using static TimeUpload.Config;
 
@@ -26,8 +27,11 @@ public class SSHUploadL
         host = localMachine ? "192.168.25.31" : "sftp-host.example";
         // Both branches choose the same port, so only the host depends on the folder check.
         port = localMachine ? 2222 : 2222;
-        user = "backupuser";
-        password = "CHANGE_ME";
+        // The NAS account is read from TimeUpload.exe.config beside the exe (App.config), so it can
+        // be changed without a rebuild.
+        var configuracao = ConfigurationManager.OpenExeConfiguration(typeof(SSHUploadL).Assembly.Location).AppSettings.Settings;
+        user = configuracao["usuario"].Value;
+        password = configuracao["senha"].Value;
         LastMessage = "";
     }
 
@@ -51,7 +55,7 @@ public class SSHUploadL
         // target becomes Home/pastaUsuario/file name.
         pastaUsuario = Home + "/" + pastaUsuario;
         bool retorno = false;
-        using (var client = new SftpClient(host, port, user, password))
+        using (var client = new SftpClient(connectionInfo()))
         {
             // Connect fails unless the server's fingerprint matches Config.expectedFingerPrint, so
             // that value must be loaded before any upload.
@@ -61,7 +65,7 @@ public class SSHUploadL
                 client.Connect();                    
                 string pastaDestino = pastaUsuario + "/" + Path.GetFileName(arquivoOrigem);
                 Log.Add("Iniciando upload " + pastaDestino + ".");                    
-                using (var fileStream = new FileStream(arquivoOrigem, FileMode.Open))
+                using (var fileStream = new FileStream(arquivoOrigem, FileMode.Open, FileAccess.Read))
                 {
                     // A 4 KiB buffer is set before UploadFile so that the transfer uses it.
                     client.BufferSize = 4 * 1024;
@@ -89,7 +93,7 @@ public class SSHUploadL
     {
         Log.Add("Checando se pasta existe:" + folder);
         bool retorno = false;
-        using (var client = new SftpClient(host, port, user, password))
+        using (var client = new SftpClient(connectionInfo()))
         {
             Log.Add("SftpCliente cliado");
             client.HostKeyReceived += Client_HostKeyReceived;
@@ -159,9 +163,9 @@ public class SSHUploadL
                     }
                     if (ExecutaComando(client, out retorno2, "cd /volume4") != 0)
                     {
-                        if (ExecutaComando(client, out retorno2, "mkdir v:\\TimeBKPUploads") != 0)
+                        if (ExecutaComando(client, out retorno2, "mkdir -p " + Aspas(Home)) != 0)
                         {
-                            Log.Add("Não foi possivel criar diretório v:\\TimeBKPUploads Retorno:" + retorno2);
+                            Log.Add("Não foi possivel criar diretório " + Home + " Retorno:" + retorno2);
                             return false;
                         }
                     }
@@ -169,9 +173,9 @@ public class SSHUploadL
                     // follows succeeds.
                     if (ExecutaComando(client, out retorno2, "cd /volume4/Backup") != 0)
                     {
-                        if (ExecutaComando(client, out retorno2, "mkdir " + Aspas("v:\\TimeBKPUploads\\" + pastausuario)) != 0)
+                        if (ExecutaComando(client, out retorno2, "mkdir -p " + Aspas(folder)) != 0)
                         {
-                            Log.Add("Não foi possivel criar diretório v:\\TimeBKPUploads\\" + pastausuario + " Retorno:" + retorno2);
+                            Log.Add("Não foi possivel criar diretório " + folder + " Retorno:" + retorno2);
                         }
                         return false;
                     }

@@ -55,14 +55,14 @@ namespace TimeUpload
             if (!CheckFolder(pastaUsuario))
                 return false;
             bool ret = false;
-            using (SftpClient client = new SftpClient(host, port, user, password))
+            using (SftpClient client = new SftpClient(connectionInfo()))
             {
                 client.HostKeyReceived += Client_HostKeyReceived;
                 try
                 {
                     client.Connect();
                     Log.Add("Iniciando upload.");
-                    using (var fileStream = new FileStream(arquivoOrigem, FileMode.Open))
+                    using (var fileStream = new FileStream(arquivoOrigem, FileMode.Open, FileAccess.Read))
                     {
                         client.BufferSize = 4 * 1024;
                         // Only the source file name is kept remotely, so an existing file with the
@@ -89,7 +89,7 @@ namespace TimeUpload
         {
             Log.Add("Checando se pasta existe.");
             bool ret = false;
-            using (SftpClient client = new SftpClient(host, port, user, password))
+            using (SftpClient client = new SftpClient(connectionInfo()))
             {
                 client.HostKeyReceived += Client_HostKeyReceived;
                 try
