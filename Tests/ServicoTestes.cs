@@ -60,6 +60,58 @@ namespace Tests
         }
 
         [Fact]
+        public void CopiaImediata_Md5DiferenteNoNasAposOEnvio_TentaAte8Vezes()
+        {
+            string diretorio = Ambiente.NovoDiretorio();
+            string cliente = Ambiente.NovoCliente();
+            Ambiente.EscreveIni("00:00", cliente, diretorio, "True", "True");
+            Config.Load();
+            SSHUploadL.CheckArquivo(cliente, "", "");
+            // The NAS keeps nothing of what it gets under this name, so its md5sum never matches.
+            Process.Start("ln", "-s /dev/null " + Ambiente.Nas(cliente) + "/perdido.zip").WaitForExit();
+            sTimeUpload servico = new sTimeUpload();
+            servico.IniciaTeste();
+            int inicio = Ambiente.Log().Length;
+            File.WriteAllBytes(Path.Combine(diretorio, "perdido.zip"), Ambiente.Dados(1000));
+
+            Assert.True(Ambiente.Espera(() => Ambiente.LogDesde(inicio).Contains("Tentativas: 8 "), 60), Ambiente.LogDesde(inicio));
+            Ambiente.Chama(servico, "OnStop");
+            Assert.True(File.Exists(Path.Combine(diretorio, "perdido.zip")));
+        }
+
+        [Fact]
+        public void CopiaImediata_PausadoNaoEnviaEContinuarVoltaAVigiar()
+        {
+            string diretorio = Ambiente.NovoDiretorio();
+            string cliente = Ambiente.NovoCliente();
+            Ambiente.EscreveIni("00:00", cliente, diretorio, "False", "True");
+            sTimeUpload servico = new sTimeUpload();
+            servico.IniciaTeste();
+
+            Ambiente.Chama(servico, "OnPause");
+            File.WriteAllBytes(Path.Combine(diretorio, "pausado.zip"), Ambiente.Dados(1000));
+            Thread.Sleep(8000);
+            Assert.False(File.Exists(Ambiente.Nas(cliente) + "/pausado.zip"));
+
+            Ambiente.Chama(servico, "OnContinue");
+            File.WriteAllBytes(Path.Combine(diretorio, "continuado.zip"), Ambiente.Dados(1000));
+            Assert.True(Ambiente.Espera(() => File.Exists(Ambiente.Nas(cliente) + "/continuado.zip"), 30), Ambiente.Log());
+            Ambiente.Chama(servico, "OnStop");
+        }
+
+        [Fact]
+        public void Instalador_InstallUtilExecutaOInstaladorDoServico()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "/usr/lib/mono/4.5/installutil.exe TimeUpload.exe") { WorkingDirectory = Utilitario.caminhoEXE(), RedirectStandardOutput = true, UseShellExecute = false };
+            Process instalacao = Process.Start(info);
+            string saida = instalacao.StandardOutput.ReadToEnd();
+            instalacao.WaitForExit();
+
+            Assert.Equal(0, instalacao.ExitCode);
+            Assert.Contains("OnBeforeInstall", saida);
+        }
+
+        [Fact]
         public void CopiaAgendada_NaHoraEnviaOArquivoMaisNovoEMantemOLocal()
         {
             string diretorio = Ambiente.NovoDiretorio();

@@ -6,9 +6,9 @@ using System.ComponentModel;
 namespace TimeUpload
 {
     /// <summary>
-    /// RunInstaller(false) means InstallUtil ignores this installer class.
+    /// RunInstaller(true): InstallUtil runs this installer class to register the service.
     /// </summary>
-    [RunInstaller(false)]
+    [RunInstaller(true)]
     public class piTimeUpload : Installer
     {
         private System.ComponentModel.IContainer components = null;

@@ -138,6 +138,7 @@ namespace TimeUpload
             {
                 time.Enabled = false;
             }
+            this.fswMonitor.EnableRaisingEvents = false;
             ServiceStatus serviceStatus = new ServiceStatus();
             serviceStatus.dwCurrentState = ServiceState.SERVICE_STOP_PENDING;
             serviceStatus.dwWaitHint = 100000;
@@ -161,6 +162,8 @@ namespace TimeUpload
             {
                 time.Enabled = false;
             }
+            // inicia turns the watcher on again when the service continues.
+            this.fswMonitor.EnableRaisingEvents = false;
             base.OnPause();
         }
 
@@ -273,7 +276,7 @@ namespace TimeUpload
                                         else
                                         {
                                             Log.Add("03Arquivo não encontrado ou MD5 diferente entre arquivo original e a cópia no servidor Time");
-                                            break;
+                                            continue;
                                         }
                                     }
                                     catch (Exception ex)
