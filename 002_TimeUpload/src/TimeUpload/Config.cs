@@ -29,7 +29,7 @@ namespace TimeUpload
 
         /// <summary>
         /// The file is rewritten in full. The V and B lines come from the current NomeVolume and
-        /// segurancao, and extencao is written to the file but is not put in Extencao.
+        /// segurancao; direrotioMapeado is kept in DirerotioMapeado only, as the file has no key for it.
         /// </summary>
         public static bool Salva(string hora, string cliente, string diretorio, bool deletar, bool copiaimediata, string extencao, string direrotioMapeado)
         {
@@ -38,6 +38,8 @@ namespace TimeUpload
             Diretorio = diretorio;
             DeletarArquivo = deletar;
             CopiaImediata = copiaimediata;
+            Extencao = extencao;
+            DirerotioMapeado = direrotioMapeado;
             try
             {
                 using (StreamWriter sw = new StreamWriter(camArqConfig))
