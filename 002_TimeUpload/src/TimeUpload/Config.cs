@@ -21,7 +21,7 @@ namespace TimeUpload
         public static bool DeletarArquivo { get; private set; } = false;
         public static bool CopiaImediata { get; set; } = true;
         public static string Extencao { get; set; } = "zip";
-        public static string DirerotioMapeado { get; set; }
+        public static string DiretorioMapeado { get; set; }
         public static string NomeVolume { get; set; }
         public static string segurancao { get; set; }
         public static byte[] expectedFingerPrint;
@@ -29,9 +29,9 @@ namespace TimeUpload
 
         /// <summary>
         /// The file is rewritten in full. The V and B lines come from the current NomeVolume and
-        /// segurancao; direrotioMapeado is kept in DirerotioMapeado only, as the file has no key for it.
+        /// segurancao; diretorioMapeado is kept in DiretorioMapeado only, as the file has no key for it.
         /// </summary>
-        public static bool Salva(string hora, string cliente, string diretorio, bool deletar, bool copiaimediata, string extencao, string direrotioMapeado)
+        public static bool Salva(string hora, string cliente, string diretorio, bool deletar, bool copiaimediata, string extencao, string diretorioMapeado)
         {
             Hora = hora;
             Cliente = cliente;
@@ -39,7 +39,7 @@ namespace TimeUpload
             DeletarArquivo = deletar;
             CopiaImediata = copiaimediata;
             Extencao = extencao;
-            DirerotioMapeado = direrotioMapeado;
+            DiretorioMapeado = diretorioMapeado;
             try
             {
                 using (StreamWriter sw = new StreamWriter(camArqConfig))

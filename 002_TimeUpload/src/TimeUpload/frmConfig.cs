@@ -31,7 +31,7 @@ namespace TimeUpload
             this.txtCliente.Text = Config.Cliente;
             this.txtDiretorio.Text = Config.Diretorio;
             this.txtExtencao.Text = Config.Extencao;
-            this.txtDiretorioMapeado.Text = Config.DirerotioMapeado;
+            this.txtDiretorioMapeado.Text = Config.DiretorioMapeado;
             this.chkDeletarArquivo.Checked = Config.DeletarArquivo;
             this.chkCopiaImediata.Checked = Config.CopiaImediata;
         }
