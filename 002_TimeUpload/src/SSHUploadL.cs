@@ -25,8 +25,7 @@ public class SSHUploadL
         // server on a machine that has it.
         bool localMachine = Directory.Exists("B:\\Projetos_C#");
         host = localMachine ? "192.168.25.31" : "sftp-host.example";
-        // Both branches choose the same port, so only the host depends on the folder check.
-        port = localMachine ? 2222 : 2222;
+        port = 2222;
         // The NAS account is read from TimeUpload.exe.config beside the exe (App.config), so it can
         // be changed without a rebuild.
         var configuracao = ConfigurationManager.OpenExeConfiguration(typeof(SSHUploadL).Assembly.Location).AppSettings.Settings;

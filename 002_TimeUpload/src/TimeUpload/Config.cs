@@ -214,10 +214,9 @@ namespace TimeUpload
                     sw.Flush();
                     sw.Close();
                 }
-                string app = camArqConfig;
                 // On first run the template is written and opened for editing, and Load returns
                 // with the settings at their defaults.
-                Process.Start("notepad.exe",app);
+                Process.Start("notepad.exe", camArqConfig);
             }
         }
     }

@@ -7,11 +7,10 @@ namespace TimeUpload
     public class SSHUploadW
     {
         /// <summary>
-        /// The host depends on whether this folder exists on the local machine. The port is 2222
-        /// either way.
+        /// The host depends on whether this folder exists on the local machine.
         /// </summary>
         private static readonly string host = System.IO.Directory.Exists(@"B:\Projetos_C#") ? "devserver.example" : "backup.example";
-        private static readonly int port = Directory.Exists(@"B:\Projetos_C#") ? 2222 : 2222;
+        private static readonly int port = 2222;
         private static readonly string user = "<user>";
         private static readonly string password = "<password>";
         public static string LastMessage { get; private set; }

@@ -169,10 +169,7 @@ namespace TimeUpload
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            string format = "HH:mm";
-            string sVar = DateTime.Now.ToString(format);
-
-            if (Config.Hora.Equals(sVar) || repitir)
+            if (Config.Hora.Equals(DateTime.Now.ToString("HH:mm")) || repitir)
             {
                 // Disabled during the copy so ticks cannot run a second copy in parallel. It is
                 // re-enabled afterwards.
@@ -387,7 +384,7 @@ namespace TimeUpload
             System.Threading.Thread.Sleep(4000);
             while (fimBackup)
             {
-                if ((File.Exists(Path.ChangeExtension(e.FullPath, ".txt"))))
+                if (File.Exists(Path.ChangeExtension(e.FullPath, ".txt")))
                 {
                     System.Threading.Thread.Sleep(4000);
                 }
