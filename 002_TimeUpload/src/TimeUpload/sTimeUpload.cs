@@ -112,7 +112,7 @@ namespace TimeUpload
                     // At 25 s, shorter than a minute, every "HH:mm" value is seen by at least two
                     // ticks.
                     time.Interval = 25000;
-                time.Elapsed += new ElapsedEventHandler(timer1_Tick);
+                time.Elapsed += new ElapsedEventHandler(time_Elapsed);
                     time.Start();
                 }
                 else
@@ -167,7 +167,7 @@ namespace TimeUpload
             base.OnPause();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void time_Elapsed(object sender, EventArgs e)
         {
             if (Config.Hora.Equals(DateTime.Now.ToString("HH:mm")) || repitir)
             {
@@ -310,7 +310,7 @@ namespace TimeUpload
         //metodo retona dois elementos, o caminho e o nome do arquivo do caminho especificado
         private string[] Arquivo(string path)
         {
-            FileInfo mdf = null;
+            FileInfo maisRecente = null;
 
             FileInfo[] files = new DirectoryInfo(path).GetFiles();
 
@@ -319,12 +319,12 @@ namespace TimeUpload
 
             foreach (FileInfo f in files)
             {
-                if (mdf == null)
-                    mdf = f;
-                else if (f.CreationTime > mdf.CreationTime)
-                    mdf = f;
+                if (maisRecente == null)
+                    maisRecente = f;
+                else if (f.CreationTime > maisRecente.CreationTime)
+                    maisRecente = f;
             }
-            return new string[] { mdf.FullName,mdf.Name };
+            return new string[] { maisRecente.FullName,maisRecente.Name };
         }
 
         /// <summary>
